@@ -1,0 +1,96 @@
+using System;
+using Newtonsoft.Json;
+
+namespace BELDALIX
+{
+    /// <summary>
+    /// Each method returns null on any failure, including malformed JSON or a null string, so
+    /// callers must check for null.
+    /// </summary>
+    public static class Deserializer_Json
+    {
+        public static RootObjectBus Deserialize_bus(string json)
+        {
+            try
+            {
+
+                // Newtonsoft skips JSON keys that match no property, so a misnamed key leaves that
+                // list null rather than throwing.
+                var table = JsonConvert.DeserializeObject<RootObjectBus>(json);
+
+                return table;
+
+            }
+            catch (Exception)
+            {
+                
+                return null;
+            }
+        }
+        public static RootObjectParcourir Deserialize_parcourir(string json)
+        {
+            try
+            {
+
+                var table = JsonConvert.DeserializeObject<RootObjectParcourir>(json);
+
+                return table;
+
+            }
+            catch (Exception)
+            {
+
+                return null;
+            }
+        }
+        public static RootObjectCartier Deserialize_cartier(string json)
+        {
+            try
+            {
+
+                var table = JsonConvert.DeserializeObject<RootObjectCartier>(json);
+
+                return table;
+
+            }
+            catch (Exception)
+            {
+
+                return null;
+            }
+        }
+        public static RootObjectProvince Deserialize_province(string json)
+        {
+            try
+            {
+
+                var table = JsonConvert.DeserializeObject<RootObjectProvince>(json);
+
+                return table;
+
+            }
+            catch (Exception)
+            {
+
+                return null;
+            }
+        }
+        public static RootObjectCooperative Deserialize_cooperative(string json)
+        {
+            try
+            {
+
+                var table = JsonConvert.DeserializeObject<RootObjectCooperative>(json);
+
+                return table;
+
+            }
+            catch (Exception)
+            {
+
+                return null;
+            }
+        }
+
+    }
+}
