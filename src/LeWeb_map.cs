@@ -18,6 +18,8 @@ using Android.Gms.Common;
 using Android.Gms.Maps;
 using Android.Gms.Maps.Model;
 using Org.Json;
+// System.Diagnostics has an Activity of its own on .NET.
+using Activity = Android.App.Activity;
 namespace BELDALIX
 {
     [Activity(Label = "")]

@@ -53,6 +53,36 @@ namespace BELDALIX
 			// aapt resource value: 0x7f04000b
 			public const int zoom_exit = 2130968587;
 			
+			// aapt resource value: 0x7f04000c
+			public const int Left_in = 2130968588;
+			
+			// aapt resource value: 0x7f04000d
+			public const int Left_out = 2130968589;
+			
+			// aapt resource value: 0x7f04000e
+			public const int fadeIn = 2130968590;
+			
+			// aapt resource value: 0x7f04000f
+			public const int fadeOut = 2130968591;
+			
+			// aapt resource value: 0x7f040010
+			public const int fade_in = 2130968592;
+			
+			// aapt resource value: 0x7f040011
+			public const int fade_out = 2130968593;
+			
+			// aapt resource value: 0x7f040012
+			public const int slide_from_left = 2130968594;
+			
+			// aapt resource value: 0x7f040013
+			public const int slide_in_left = 2130968595;
+			
+			// aapt resource value: 0x7f040014
+			public const int slide_out_right = 2130968596;
+			
+			// aapt resource value: 0x7f040015
+			public const int slide_to_right = 2130968597;
+			
 			static Animation()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -68,6 +98,9 @@ namespace BELDALIX
 			
 			// aapt resource value: 0x7f0c0000
 			public const int province_array = 2131492864;
+			
+			// aapt resource value: 0x7f0c0001
+			public const int provinceArray = 2131492865;
 			
 			static Array()
 			{
@@ -1749,6 +1782,111 @@ namespace BELDALIX
 			// aapt resource value: 0x7f0b0025
 			public const int wrap_content = 2131427365;
 			
+			// aapt resource value: 0x7f0b009f
+			public const int FrameLayout_about = 2131427487;
+			
+			// aapt resource value: 0x7f0b00a0
+			public const int LesBusVergy = 2131427488;
+			
+			// aapt resource value: 0x7f0b00a1
+			public const int QuartierDsent = 2131427489;
+			
+			// aapt resource value: 0x7f0b00a2
+			public const int Retourbutybutton = 2131427490;
+			
+			// aapt resource value: 0x7f0b00a3
+			public const int autoCompleteArrivee = 2131427491;
+			
+			// aapt resource value: 0x7f0b00a4
+			public const int autoCompleteDepart = 2131427492;
+			
+			// aapt resource value: 0x7f0b00a5
+			public const int btn_InfoProv = 2131427493;
+			
+			// aapt resource value: 0x7f0b00a6
+			public const int btn_Nombre_Bus = 2131427494;
+			
+			// aapt resource value: 0x7f0b00a7
+			public const int btn_Pls_apropos = 2131427495;
+			
+			// aapt resource value: 0x7f0b00a8
+			public const int btn_about_1 = 2131427496;
+			
+			// aapt resource value: 0x7f0b00a9
+			public const int btn_about_2 = 2131427497;
+			
+			// aapt resource value: 0x7f0b00aa
+			public const int btn_about_close = 2131427498;
+			
+			// aapt resource value: 0x7f0b00ab
+			public const int btn_lister = 2131427499;
+			
+			// aapt resource value: 0x7f0b00ac
+			public const int btn_messag = 2131427500;
+			
+			// aapt resource value: 0x7f0b00ad
+			public const int btn_plus_infoGare = 2131427501;
+			
+			// aapt resource value: 0x7f0b00ae
+			public const int btn_quit_Last = 2131427502;
+			
+			// aapt resource value: 0x7f0b00af
+			public const int btn_tousles_bus = 2131427503;
+			
+			// aapt resource value: 0x7f0b00b0
+			public const int btn_trt_Carte = 2131427504;
+			
+			// aapt resource value: 0x7f0b00b1
+			public const int btn_trt_recherC = 2131427505;
+			
+			// aapt resource value: 0x7f0b00b2
+			public const int bus = 2131427506;
+			
+			// aapt resource value: 0x7f0b00b3
+			public const int distance_p = 2131427507;
+			
+			// aapt resource value: 0x7f0b00b4
+			public const int frais_p = 2131427508;
+			
+			// aapt resource value: 0x7f0b00b5
+			public const int heure_p = 2131427509;
+			
+			// aapt resource value: 0x7f0b00b6
+			public const int lieu_arrive = 2131427510;
+			
+			// aapt resource value: 0x7f0b00b7
+			public const int lieu_depart = 2131427511;
+			
+			// aapt resource value: 0x7f0b00b8
+			public const int listCoop = 2131427512;
+			
+			// aapt resource value: 0x7f0b00b9
+			public const int name_prov = 2131427513;
+			
+			// aapt resource value: 0x7f0b00ba
+			public const int retour_ = 2131427514;
+			
+			// aapt resource value: 0x7f0b00bb
+			public const int spinner1 = 2131427515;
+			
+			// aapt resource value: 0x7f0b00bc
+			public const int station_p = 2131427516;
+			
+			// aapt resource value: 0x7f0b00bd
+			public const int tag = 2131427517;
+			
+			// aapt resource value: 0x7f0b00be
+			public const int text1 = 2131427518;
+			
+			// aapt resource value: 0x7f0b00bf
+			public const int text2 = 2131427519;
+			
+			// aapt resource value: 0x7f0b00c0
+			public const int wazeemalpa = 2131427520;
+			
+			// aapt resource value: 0x7f0b00c1
+			public const int web_BRIRENEX = 2131427521;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1915,6 +2053,42 @@ namespace BELDALIX
 			
 			// aapt resource value: 0x7f03002c
 			public const int WebView = 2130903084;
+			
+			// aapt resource value: 0x7f03002d
+			public const int Brirenex_pub = 2130903085;
+			
+			// aapt resource value: 0x7f03002e
+			public const int Brtax = 2130903086;
+			
+			// aapt resource value: 0x7f03002f
+			public const int Btax = 2130903087;
+			
+			// aapt resource value: 0x7f030030
+			public const int Bus_Liste_Dsent = 2130903088;
+			
+			// aapt resource value: 0x7f030031
+			public const int DataRowTemplate = 2130903089;
+			
+			// aapt resource value: 0x7f030032
+			public const int Gare = 2130903090;
+			
+			// aapt resource value: 0x7f030033
+			public const int ListerCooperative = 2130903091;
+			
+			// aapt resource value: 0x7f030034
+			public const int Provi_web = 2130903092;
+			
+			// aapt resource value: 0x7f030035
+			public const int Tas = 2130903093;
+			
+			// aapt resource value: 0x7f030036
+			public const int Traj_Ligne_web = 2130903094;
+			
+			// aapt resource value: 0x7f030037
+			public const int Web = 2130903095;
+			
+			// aapt resource value: 0x7f030038
+			public const int main = 2130903096;
 			
 			static Layout()
 			{
