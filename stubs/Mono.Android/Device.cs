@@ -57,7 +57,7 @@ namespace StandIn
             switch (verb)
             {
                 case "tap": refusal = Tap(id); break;
-                case "type": refusal = Type(id, arg); break;
+                case "type": refusal = TypeText(id, arg); break;
                 case "pick": refusal = Pick(id, arg); break;
                 case "press": refusal = Press(rest); break;
                 case "back": refusal = Back(); break;
@@ -106,7 +106,7 @@ namespace StandIn
             return refusal;
         }
 
-        static string Type(string id, string text)
+        static string TypeText(string id, string text)
         {
             AutoCompleteTextView field;
             var refusal = Find(id, out field);
@@ -165,7 +165,7 @@ namespace StandIn
         /// The top activity, its shown views, rows and suggestions, its open dialogs, then the toasts
         /// and the intents handed on since the last screen.
         /// </summary>
-        public string Screen()
+        static string Screen()
         {
             var lines = new List<string>();
             lock (Host.Lock)
