@@ -94,8 +94,14 @@ namespace Android.Widget
             {
                 base.Adapter = value;
                 Selected = 0;
-                Host.Post(() => OnItemSelected(0));
+                Host.Post(() => Select(0));
             }
+        }
+
+        internal void Select(int position)
+        {
+            Selected = position;
+            OnItemSelected(position);
         }
     }
 

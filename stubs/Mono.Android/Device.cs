@@ -37,7 +37,7 @@ namespace StandIn
         {
             var launcher = Host.App.GetTypes().First(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
             Host.Start(null, new Intent(null, launcher));
-            if (launcher.GetCustomAttribute<ActivityAttribute>().NoHistory)
+            if (Host.NoHistory(launcher))
                 SpinWait.SpinUntil(() => { lock (Host.Lock) return !Host.Stack.Any(a => a.GetType() == launcher); }, 60000);
             Host.RunPosted();
             return Screen();
@@ -124,14 +124,9 @@ namespace StandIn
                 return id + " has no row '" + row + "'";
             var spinner = list as Spinner;
             if (spinner == null)
-            {
                 list.OnItemClick(position);
-            }
             else
-            {
-                spinner.Selected = position;
-                spinner.OnItemSelected(position);
-            }
+                spinner.Select(position);
             return null;
         }
 

@@ -62,9 +62,14 @@ namespace Android
                 next.Intent = intent;
                 Stack.Add(next);
                 next.OnCreate(null);
-                if (from != null && (from.GetType().GetCustomAttribute<ActivityAttribute>()?.NoHistory ?? false))
+                if (from != null && NoHistory(from.GetType()))
                     Finish(from);
             }
+        }
+
+        internal static bool NoHistory(Type activity)
+        {
+            return activity.GetCustomAttribute<ActivityAttribute>()?.NoHistory ?? false;
         }
 
         internal static void Finish(Activity activity)
