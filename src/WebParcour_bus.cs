@@ -42,7 +42,7 @@ namespace BELDALIX
 
 			web_vb.Settings.JavaScriptEnabled = true;
 			web_vb.SetWebViewClient(new test());
-			string linkUrl = "http://routes.example/Trajet/index.php?&depart="+actDetails2+"&arrive="+actDetails3;
+			string linkUrl = "http://routes.example/Trajet/index.php?&depart="+Uri.EscapeDataString(actDetails2)+"&arrive="+Uri.EscapeDataString(actDetails3);
 			web_vb.LoadUrl (linkUrl);
 			web_vb.ScrollbarFadingEnabled = false;
 
