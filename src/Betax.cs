@@ -129,10 +129,10 @@ namespace BELDALIX
                         myIntent.PutExtra("Arrivee", arrivee);
                         this.StartActivity(myIntent);
                     }
-                    catch 
+                    catch (InvalidOperationException)
                     {
-                        // Any exception from the lookup, including a database error, shows the
-                        // same unknown-neighbourhood dialog.
+                        // Only First's no-match error shows the unknown-neighbourhood dialog; a
+                        // database error is not hidden behind it.
                         dialog();
                     }
 
