@@ -32,7 +32,7 @@ namespace BELDALIX
 			List<cooperative> items_cooperative = db_p.GetItemsCoop ().ToList();
 
 
-			list_data.Adapter = new IntermediaireParcourir(this,items_cooperative);
+			list_data.Adapter = new IntermediaireCooperative(this,items_cooperative);
 			btn_trt_quit.Click += delegate {
 				Finish ();
 			};

@@ -8,11 +8,11 @@ namespace BELDALIX
     /// <summary>
     /// The rows of ListerCooperative: each shows a cooperative's name and its phone number.
     /// </summary>
-    public class IntermediaireParcourir : BaseAdapter<cooperative>
+    public class IntermediaireCooperative : BaseAdapter<cooperative>
     {
         List<cooperative> items;
         Activity context;
-        public IntermediaireParcourir(Activity context, List<cooperative> items)
+        public IntermediaireCooperative(Activity context, List<cooperative> items)
         {
             this.context = context;
             this.items = items;
