@@ -33,11 +33,11 @@ namespace BELDALIX
 
 
 			web_vb.Settings.JavaScriptEnabled = true;
-			web_vb.SetWebViewClient(new test());
+			web_vb.SetWebViewClient(new ClientWeb());
 			web_vb.LoadUrl ("http://routes.example/Point/index.php?&depart=-18.900000,47.500000&arrive=Example Partners");
 			web_vb.ScrollbarFadingEnabled = false;
 		}
-		public class test : WebViewClient
+		public class ClientWeb : WebViewClient
 		{
 			public override bool ShouldOverrideUrlLoading (WebView view, string url)
 			{

@@ -41,7 +41,7 @@ namespace BELDALIX
 			txt_lieua.Text = actDetails3;
 
 			web_vb.Settings.JavaScriptEnabled = true;
-			web_vb.SetWebViewClient(new test());
+			web_vb.SetWebViewClient(new ClientWeb());
 			string linkUrl = "http://routes.example/Trajet/index.php?&depart="+Uri.EscapeDataString(actDetails2)+"&arrive="+Uri.EscapeDataString(actDetails3);
 			web_vb.LoadUrl (linkUrl);
 			web_vb.ScrollbarFadingEnabled = false;
@@ -64,7 +64,7 @@ namespace BELDALIX
 			});
 			alert.Show ();
 		}
-		public class test : WebViewClient
+		public class ClientWeb : WebViewClient
 		{
 			public override bool ShouldOverrideUrlLoading (WebView view, string url)
 			{

@@ -34,7 +34,7 @@ namespace BELDALIX
             //active javascript
             web.Settings.JavaScriptEnabled = true;
 
-            test webViewClient = new test();
+            ClientWeb webViewClient = new ClientWeb();
 
             // Only the exact spelling "Ambodivona" picks the first route; any other value,
             // including different casing, loads the second one.
@@ -60,7 +60,7 @@ namespace BELDALIX
         /// <summary>
         /// Returning true tells the WebView that the client has already dealt with the URL itself.
         /// </summary>
-        public class test : WebViewClient
+        public class ClientWeb : WebViewClient
         {
             public override bool ShouldOverrideUrlLoading(WebView view, string url)
             {
