@@ -42,39 +42,39 @@ namespace BELDALIX
             TextView arrivee = FindViewById<TextView>(Resource.Id.text2);
             // When an extra is missing, "No Data" is displayed and also passed to GetNum_Ligne as
             // if it were a real name.
-            String Depat = Intent.GetStringExtra("Depart") ?? "No Data";
+            String Depart = Intent.GetStringExtra("Depart") ?? "No Data";
             String Arrivee = Intent.GetStringExtra("Arrivee") ?? "No Data";
-            depart.Text = Depat;
+            depart.Text = Depart;
             arrivee.Text = Arrivee;
             var con = new DatabasePika();
 
-            var depart1 = con.GetNum_Ligne(Depat).ToList();
-            var arri = con.GetNum_Ligne(Arrivee).ToList();
+            var busDepart = con.GetNum_Ligne(Depart).ToList();
+            var busArrivee = con.GetNum_Ligne(Arrivee).ToList();
 
             // A departure line is kept once for every arrival entry with the same Num_Ligne. For
             // example, departure 104 and 119 with arrival 119 and 147 gives one item, 119.
-            var lesBusDesserAmbDep1 = new List<bus>();
-            foreach (var num in depart1)
+            var lesBusCommuns = new List<bus>();
+            foreach (var num in busDepart)
             {
  
-                foreach (var arr in arri)
+                foreach (var arr in busArrivee)
                 {
                     if (num.Num_Ligne == arr.Num_Ligne)
                     {
-                        lesBusDesserAmbDep1.Add(num);
+                        lesBusCommuns.Add(num);
                     }
                 }
 
 
             }
             // numItem feeds both the badge count and the empty-result check.
-            numItem = lesBusDesserAmbDep1.Count;
-            listViewBus.Adapter = new IntermediaireBus(this, lesBusDesserAmbDep1);
+            numItem = lesBusCommuns.Count;
+            listViewBus.Adapter = new IntermediaireBus(this, lesBusCommuns);
             // With no common line, Ok on the dialog finishes this screen and returns to the
             // search.
             if (numItem == 0)
             {
-                Apropos();
+                AucunBus();
             }
             else{
                 nombre_bus.Text = numItem.ToString();
@@ -95,7 +95,7 @@ namespace BELDALIX
                     // The keys "ligne", "depart" and "arrive" must match what WebParcour_bus
                     // reads. The line number is sent as text.
                     toWebView.PutExtra("ligne", bu.Num_Ligne.ToString());
-                    toWebView.PutExtra("depart", Depat);
+                    toWebView.PutExtra("depart", Depart);
                     toWebView.PutExtra("arrive", Arrivee);
                     this.StartActivity(toWebView);
                 }
@@ -108,7 +108,7 @@ namespace BELDALIX
 
         }
      
-        private void Apropos(){
+        private void AucunBus(){
             var builder = new AlertDialog.Builder (this);
             var dialog = builder.Create ();
             dialog.SetTitle ("                  Désolé");
