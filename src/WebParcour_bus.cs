@@ -27,29 +27,29 @@ namespace BELDALIX
 			ActionBar.Hide ();
 
 			Button btn_trt_quit = FindViewById<Button> (Resource.Id.btn_quit_Last);
-			Button pls_libere = FindViewById<Button> (Resource.Id.btn_Pls_apropos);
+			Button pls_apropos = FindViewById<Button> (Resource.Id.btn_Pls_apropos);
 			WebView web_vb = FindViewById<WebView> (Resource.Id.web_BRIRENEX);
 			TextView txt_tag= FindViewById<TextView> (Resource.Id.tag);
 			TextView txt_lieuD = FindViewById<TextView> (Resource.Id.lieu_depart);
 			TextView txt_lieua = FindViewById<TextView> (Resource.Id.lieu_arrive);
 
-			var actDetails = Intent.GetStringExtra ("ligne") ?? "No Data";
-			var actDetails2 = Intent.GetStringExtra ("depart") ?? "No Data";
-			var actDetails3 = Intent.GetStringExtra ("arrive") ?? "No Data";
-			txt_tag.Text = actDetails;
-			txt_lieuD.Text = actDetails2;
-			txt_lieua.Text = actDetails3;
+			var ligne = Intent.GetStringExtra ("ligne") ?? "No Data";
+			var depart = Intent.GetStringExtra ("depart") ?? "No Data";
+			var arrive = Intent.GetStringExtra ("arrive") ?? "No Data";
+			txt_tag.Text = ligne;
+			txt_lieuD.Text = depart;
+			txt_lieua.Text = arrive;
 
 			web_vb.Settings.JavaScriptEnabled = true;
 			web_vb.SetWebViewClient(new ClientWeb());
-			string linkUrl = "http://routes.example/Trajet/index.php?&depart="+Uri.EscapeDataString(actDetails2)+"&arrive="+Uri.EscapeDataString(actDetails3);
+			string linkUrl = "http://routes.example/Trajet/index.php?&depart="+Uri.EscapeDataString(depart)+"&arrive="+Uri.EscapeDataString(arrive);
 			web_vb.LoadUrl (linkUrl);
 			web_vb.ScrollbarFadingEnabled = false;
 
 			btn_trt_quit.Click += delegate {
 				Finish ();
 			};
-			pls_libere.Click+= delegate {
+			pls_apropos.Click+= delegate {
 				Apropos ();
 			};
 		}
