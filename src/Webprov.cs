@@ -42,10 +42,10 @@ namespace BELDALIX
 			btn_listeCoop.Click += delegate {
 				StartActivity (typeof(ListerCooperative));
 			};
-			var actDetails = Intent.GetStringExtra ("Provin") ?? "No Data";
-			name_pro.Text = actDetails;
+			var nom_prov = Intent.GetStringExtra ("Provin") ?? "No Data";
+			name_pro.Text = nom_prov;
 			DatabasePika db_p = new DatabasePika ();
-			var items_p = db_p.GetAll (actDetails);
+			var items_p = db_p.GetAll (nom_prov);
 			foreach(var item in items_p) {
 				frais_p.Text = item.frais;
 				station_p.Text = item.station;
@@ -54,8 +54,7 @@ namespace BELDALIX
 			}
 			info_gare.Click+= delegate {
 				var next = new Intent(this,typeof(gare));
-				var stations = station_p.Text;
-				next.PutExtra("stationnnement", stations);
+				next.PutExtra("stationnnement", station_p.Text);
 				StartActivity(next);
 			};
 			btn_trt_carte.Click+=delegate {
@@ -63,11 +62,9 @@ namespace BELDALIX
 					dialog ();
 				}else{
 					var next = new Intent(this,typeof(WebParcour_bus));
-					var departs = "Province";
-					var arrives = "Antananarivo";
-					next.PutExtra("ligne",departs);
-					next.PutExtra("depart",arrives);
-					next.PutExtra("arrive",actDetails);
+					next.PutExtra("ligne","Province");
+					next.PutExtra("depart","Antananarivo");
+					next.PutExtra("arrive",nom_prov);
 
 					StartActivity(next);
 				}
@@ -77,15 +74,15 @@ namespace BELDALIX
 		/// Check if the connection is available.
 		/// </summary>
 		public int Conex_verif(){
-			int campo = 0;
+			int verif = 0;
 			Android.Net.ConnectivityManager cm = (Android.Net.ConnectivityManager) Android.App.Application.Context.GetSystemService ("connectivity");
 			Android.Net.NetworkInfo info = cm.ActiveNetworkInfo;
 			if (info != null) {
 				if (info.IsConnected) {
-					campo = 1;
+					verif = 1;
 				}
 			}
-			return campo;
+			return verif;
 		}
 		private void dialog(){
 
