@@ -125,8 +125,7 @@ namespace BELDALIX
         public int Conex_verif()
         {
             int verif = 0;
-            // "connectivity" is the value of Context.ConnectivityService.
-            ConnectivityManager connectivityManager = (ConnectivityManager)Android.App.Application.Context.GetSystemService("connectivity");
+            ConnectivityManager connectivityManager = (ConnectivityManager)Android.App.Application.Context.GetSystemService(Context.ConnectivityService);
             NetworkInfo networkInfo = connectivityManager.ActiveNetworkInfo;
             if (networkInfo != null && networkInfo.IsConnected)
             {

@@ -54,12 +54,12 @@ namespace BELDALIX
 				
 			});
 			alert.SetButton3 ("Appeler", (sender, e) => {
-				Intent t = new Intent("android.intent.action.CALL");
+				Intent t = new Intent(Intent.ActionCall);
 				t.SetData(Android.Net.Uri.Parse("tel:"+tel));
 				this.StartActivity(t);
 			});
 			alert.SetButton2 ("SMS", (sender, e) => {
-				Intent s = new Intent("android.intent.action.SENDTO");
+				Intent s = new Intent(Intent.ActionSendto);
 				s.SetData(Android.Net.Uri.Parse("smsto:"+tel));
 				this.StartActivity(s);
 			});

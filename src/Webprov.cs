@@ -75,7 +75,7 @@ namespace BELDALIX
 		/// </summary>
 		public int Conex_verif(){
 			int verif = 0;
-			Android.Net.ConnectivityManager cm = (Android.Net.ConnectivityManager) Android.App.Application.Context.GetSystemService ("connectivity");
+			Android.Net.ConnectivityManager cm = (Android.Net.ConnectivityManager) Android.App.Application.Context.GetSystemService (Context.ConnectivityService);
 			Android.Net.NetworkInfo info = cm.ActiveNetworkInfo;
 			if (info != null) {
 				if (info.IsConnected) {

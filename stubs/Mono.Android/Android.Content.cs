@@ -9,16 +9,21 @@ namespace Android.Content
 {
     public class Context
     {
+        public const string ConnectivityService = "connectivity";
+
         public AssetManager Assets { get; } = new AssetManager();
 
         public object GetSystemService(string name)
         {
-            return name == "connectivity" ? new ConnectivityManager() : null;
+            return name == ConnectivityService ? new ConnectivityManager() : null;
         }
     }
 
     public class Intent
     {
+        public const string ActionCall = "android.intent.action.CALL";
+        public const string ActionSendto = "android.intent.action.SENDTO";
+
         readonly Dictionary<string, string> extras = new Dictionary<string, string>();
         internal readonly Type Component;
         internal readonly string Action;
