@@ -121,8 +121,8 @@ namespace BELDALIX
                         // jumps to the catch block before the map opens. The returned items are
                         // not used: these calls serve only as an existence check. Equals is
                         // ordinal and case-sensitive, so "anosy" does not match "Anosy".
-                        var test = con.GetItemsCartier().First(x => x.Nom_cartier.Equals(depart));
-                        var test1 = con.GetItemsCartier().First(x => x.Nom_cartier.Equals(arrivee));
+                        con.GetItemsCartier().First(x => x.Nom_cartier.Equals(depart));
+                        con.GetItemsCartier().First(x => x.Nom_cartier.Equals(arrivee));
                         // The keys "Depart" and "Arrivee" must match what LeWeb_map reads.
                         Intent myIntent = new Intent(this, typeof(LeWeb_map));
                         myIntent.PutExtra("Depart", depart);

@@ -35,7 +35,7 @@ namespace BELDALIX
                 //position
                 var dsentInfo = (bus)listelesenfants.GetItemAtPosition(e.Position);
                 //valider
-                back.PutExtra("Num_Ligne", dsentInfo.Num_Ligne.ToString());
+                back.PutExtra("Num_Ligne", dsentInfo.Num_Ligne);
                 this.StartActivity(back);
             };
             backy.Click += (sender, e) =>

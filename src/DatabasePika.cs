@@ -84,17 +84,13 @@ namespace BELDALIX
 
             // Only Nom_cartier is selected, so other cartier fields come back unset. Districts
             // follow the parcourir.num order of the line.
-            List<cartier> itemtoshow = database.Query<cartier>("select cartier.Nom_cartier from cartier,parcourir,bus where bus.id_voit = parcourir.id_voture and parcourir.id_cartier = cartier.id_cart and bus.Num_Ligne = ? ORDER BY parcourir.num ASC", ligneDeBus);
-
-            return (itemtoshow);
+            return database.Query<cartier>("select cartier.Nom_cartier from cartier,parcourir,bus where bus.id_voit = parcourir.id_voture and parcourir.id_cartier = cartier.id_cart and bus.Num_Ligne = ? ORDER BY parcourir.num ASC", ligneDeBus);
         }
         public IEnumerable<bus> GetNum_Ligne(string cartier1) {
             
             // DISTINCT lists each line once even if it stops in the district several times; only
             // Num_Ligne is filled.
-            List<bus> itemtoshow = database.Query<bus>("SELECT DISTINCT(bus.Num_Ligne)  from bus,parcourir,cartier where bus.id_voit = parcourir.id_voture and parcourir.id_cartier = cartier.id_cart and cartier.Nom_cartier = ? ", cartier1);
-
-            return (itemtoshow.ToList());
+            return database.Query<bus>("SELECT DISTINCT(bus.Num_Ligne)  from bus,parcourir,cartier where bus.id_voit = parcourir.id_voture and parcourir.id_cartier = cartier.id_cart and cartier.Nom_cartier = ? ", cartier1);
 
 
         }
@@ -119,15 +115,11 @@ namespace BELDALIX
         public IEnumerable<province> GetAll(string prov) {
 
             // Names are not unique here, so this may return several rows or an empty list.
-            List<province> itemtoshow = database.Query<province>("select * from province where nom_prov = ? ", prov);
-
-            return (itemtoshow);
+            return database.Query<province>("select * from province where nom_prov = ? ", prov);
         }
         public IEnumerable<bus> GetB(string bux) {
 
-            List<bus> itemtoshow = database.Query<bus>("select * from bus where Num_Ligne = ? ", bux);
-
-            return (itemtoshow);
+            return database.Query<bus>("select * from bus where Num_Ligne = ? ", bux);
         
         }
     }

@@ -16,9 +16,7 @@ namespace BELDALIX
 
                 // Newtonsoft skips JSON keys that match no property, so a misnamed key leaves that
                 // list null rather than throwing.
-                var table = JsonConvert.DeserializeObject<RootObjectBus>(json);
-
-                return table;
+                return JsonConvert.DeserializeObject<RootObjectBus>(json);
 
             }
             catch (Exception)
@@ -32,9 +30,7 @@ namespace BELDALIX
             try
             {
 
-                var table = JsonConvert.DeserializeObject<RootObjectParcourir>(json);
-
-                return table;
+                return JsonConvert.DeserializeObject<RootObjectParcourir>(json);
 
             }
             catch (Exception)
@@ -48,9 +44,7 @@ namespace BELDALIX
             try
             {
 
-                var table = JsonConvert.DeserializeObject<RootObjectCartier>(json);
-
-                return table;
+                return JsonConvert.DeserializeObject<RootObjectCartier>(json);
 
             }
             catch (Exception)
@@ -64,9 +58,7 @@ namespace BELDALIX
             try
             {
 
-                var table = JsonConvert.DeserializeObject<RootObjectProvince>(json);
-
-                return table;
+                return JsonConvert.DeserializeObject<RootObjectProvince>(json);
 
             }
             catch (Exception)
@@ -80,9 +72,7 @@ namespace BELDALIX
             try
             {
 
-                var table = JsonConvert.DeserializeObject<RootObjectCooperative>(json);
-
-                return table;
+                return JsonConvert.DeserializeObject<RootObjectCooperative>(json);
 
             }
             catch (Exception)

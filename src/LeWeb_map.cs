@@ -94,7 +94,7 @@ namespace BELDALIX
                     var bu = (bus)listViewBus.GetItemAtPosition(e.Position);
                     // The keys "ligne", "depart" and "arrive" must match what WebParcour_bus
                     // reads. The line number is sent as text.
-                    toWebView.PutExtra("ligne", bu.Num_Ligne.ToString());
+                    toWebView.PutExtra("ligne", bu.Num_Ligne);
                     toWebView.PutExtra("depart", Depart);
                     toWebView.PutExtra("arrive", Arrivee);
                     this.StartActivity(toWebView);

@@ -38,10 +38,7 @@ namespace BELDALIX
 			};
 			list_data.ItemClick +=(sender, e)=>{
 				cooperative selected = (cooperative)list_data.GetItemAtPosition (e.Position);
-				string str_selected = selected.tel.ToString ();
-				string str_selected1 = selected.nom_coop.ToString ();
-				string str_selected2 = selected.responsable.ToString ();
-				confirm (str_selected1,str_selected);
+				confirm (selected.nom_coop,selected.tel);
 			};
 		}
 		static EventHandler<DialogClickEventArgs> da;

@@ -33,7 +33,7 @@ namespace BELDALIX
                 Loader.Start(dialog, progress);
                 Task task = new Task(() =>
                 {
-                    Charger charger = new Charger();
+                    new Charger();
                 });
                 task.Start();
                 // The continuation runs off the UI thread once the Charger constructor has
