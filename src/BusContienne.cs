@@ -16,7 +16,7 @@ namespace BELDALIX
             ActionBar.Hide();
             SetContentView(Resource.Layout.Bus_Liste_Dsent);
             var text = FindViewById<TextView>(Resource.Id.QuartierDsent);
-            var listelesenfants = FindViewById<ListView>(Resource.Id.LesBusVergy);
+            var listeLesBus = FindViewById<ListView>(Resource.Id.LesBusVergy);
             var backy = FindViewById<Button>(Resource.Id.Retourbutybutton);
             // Without a "Quart" extra the title shows "No Data" and that text is also used as the
             // neighbourhood for the query.
@@ -27,13 +27,13 @@ namespace BELDALIX
             DatabasePika database = new DatabasePika();
             // The rows are copied into a list because the adapter and the click handler below both
             // index into them by position.
-            List<bus> bsu = database.GetNum_Ligne(value).ToList();
-            listelesenfants.Adapter = new IntermediaireBus(this, bsu);
-            listelesenfants.ItemClick += (sender, e) =>
+            List<bus> lesBus = database.GetNum_Ligne(value).ToList();
+            listeLesBus.Adapter = new IntermediaireBus(this, lesBus);
+            listeLesBus.ItemClick += (sender, e) =>
             {
                 var back = new Intent(this, typeof(RecupBusInfo));
                 //position
-                var dsentInfo = (bus)listelesenfants.GetItemAtPosition(e.Position);
+                var dsentInfo = (bus)listeLesBus.GetItemAtPosition(e.Position);
                 //valider
                 back.PutExtra("Num_Ligne", dsentInfo.Num_Ligne);
                 this.StartActivity(back);
