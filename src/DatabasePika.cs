@@ -86,11 +86,11 @@ namespace BELDALIX
             // follow the parcourir.num order of the line.
             return database.Query<cartier>("select cartier.Nom_cartier from cartier,parcourir,bus where bus.id_voit = parcourir.id_voture and parcourir.id_cartier = cartier.id_cart and bus.Num_Ligne = ? ORDER BY parcourir.num ASC", ligneDeBus);
         }
-        public IEnumerable<bus> GetNum_Ligne(string cartier1) {
+        public IEnumerable<bus> GetNum_Ligne(string nomCartier) {
             
             // DISTINCT lists each line once even if it stops in the district several times; only
             // Num_Ligne is filled.
-            return database.Query<bus>("SELECT DISTINCT(bus.Num_Ligne)  from bus,parcourir,cartier where bus.id_voit = parcourir.id_voture and parcourir.id_cartier = cartier.id_cart and cartier.Nom_cartier = ? ", cartier1);
+            return database.Query<bus>("SELECT DISTINCT(bus.Num_Ligne)  from bus,parcourir,cartier where bus.id_voit = parcourir.id_voture and parcourir.id_cartier = cartier.id_cart and cartier.Nom_cartier = ? ", nomCartier);
 
 
         }
@@ -117,9 +117,9 @@ namespace BELDALIX
             // Names are not unique here, so this may return several rows or an empty list.
             return database.Query<province>("select * from province where nom_prov = ? ", prov);
         }
-        public IEnumerable<bus> GetB(string bux) {
+        public IEnumerable<bus> GetB(string numLigne) {
 
-            return database.Query<bus>("select * from bus where Num_Ligne = ? ", bux);
+            return database.Query<bus>("select * from bus where Num_Ligne = ? ", numLigne);
         
         }
     }
