@@ -27,7 +27,7 @@ namespace BELDALIX
                 Finish();
             };
 
-            // With no "stationnement" extra this is null and the Equals call below throws.
+            // With no "stationnnement" extra this is null and the Equals call below throws.
             var value = Intent.GetStringExtra("stationnnement");
             Toast.MakeText(this, value, ToastLength.Long).Show();
 
